@@ -1,0 +1,23 @@
+using System;
+
+namespace Console_webm
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            string yolo1 = args[0];
+            // Replace is case-sensitive and hits every ".mp4" in the path; with no lowercase
+            // ".mp4" present the output path equals the input.
+            string yolo2 = yolo1.Replace(".mp4", ".webm");
+            System.Diagnostics.Process p = new System.Diagnostics.Process();
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
+            info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+            info.FileName = @"D:\WEBM\ffmpeg.exe";
+            info.Arguments = @"-i """ + yolo1 + @""" -c:v libvpx-vp9 -crf 30 -s 1920x1080  -b:v 800k -b:a 48k -r 23.98 -c:a libopus """ + yolo2 + @"""";
+            p.StartInfo = info;
+            // Main returns without waiting, so exit does not mean the conversion finished.
+            p.Start();
+        }
+    }
+}
