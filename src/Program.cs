@@ -13,7 +13,7 @@ namespace Console_webm
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
             info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-            info.FileName = @"D:\WEBM\ffmpeg.exe";
+            info.FileName = Environment.GetEnvironmentVariable("FFMPEG") ?? @"D:\WEBM\ffmpeg.exe";
             info.Arguments = @"-i """ + yolo1 + @""" -c:v libvpx-vp9 -crf 30 -s 1920x1080  -b:v 800k -b:a 48k -r 23.98 -c:a libopus """ + yolo2 + @"""";
             p.StartInfo = info;
             // Main returns without waiting, so exit does not mean the conversion finished.
