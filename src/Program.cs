@@ -9,7 +9,7 @@ namespace Console_webm
             string yolo1 = args[0];
             // Replace is case-sensitive and hits every ".mp4" in the path; with no lowercase
             // ".mp4" present the output path equals the input.
-            string yolo2 = yolo1.Replace(".mp4", ".webm");
+            string yolo2 = System.IO.Path.ChangeExtension(yolo1, ".webm");
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
             info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
